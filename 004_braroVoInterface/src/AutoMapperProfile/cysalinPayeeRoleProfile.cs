@@ -10,16 +10,16 @@ namespace braroVo.Interface.AutoMapperProfile
     public class cysalinPayeeRoleProfile : Profile
     {
         /// <summary>
-        /// Old AutoMapper profile hook; maps registered here go into the static Mapper
-        /// configuration rather than this profile instance.
+        /// Registers the maps on this profile; a MapperConfiguration that adds the profile takes them.
         /// </summary>
-        protected override void Configure()
+        public cysalinPayeeRoleProfile()
         {
+            // Both directions are registered so records convert to DTOs and DTOs convert back.
             // Stored record to transfer object; the reverse direction needs its own map.
-            Mapper.CreateMap<cysalinPayeeRole, cysalinPayeeRoleDTO>();
+            CreateMap<cysalinPayeeRole, cysalinPayeeRoleDTO>();
             //為何下方需要新增DTO->Domain
             //因為DTO內有差異，所以需要做DTO to Domain的轉換
-            Mapper.CreateMap<cysalinPayeeRoleDTO, cysalinPayeeRole>();
+            CreateMap<cysalinPayeeRoleDTO, cysalinPayeeRole>();
 
         }
     }
