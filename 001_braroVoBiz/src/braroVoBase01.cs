@@ -17,8 +17,7 @@ namespace braroVo.Biz
         public int getSystemNo(int tmpDefault_Year, string tmpConnectionTxt)
         {
             // A new data-access object is created per call, so nothing is shared between calls.
-            braroVo01 payee = new braroVo01();
-            return payee.getSystemNo(tmpDefault_Year, tmpConnectionTxt);
+            return new braroVo01().getSystemNo(tmpDefault_Year, tmpConnectionTxt);
         }
     }
 }
